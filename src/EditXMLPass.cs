@@ -11,13 +11,13 @@ namespace ZenteTra
         }
 
         //Application Dataパス
-        public static string AppPath = DataPath.AppRoaming + DataPath.TransferDataPath +"\\";
+        public static string AppPath = DataPath.AppRoaming + DataPath.TransferDataPath +"/";
 
         //Readパス
         public static string Read = AppPath + "Read";
-        public static string ReadPath = AppPath + "Read\\HmiData.xml";
+        public static string ReadPath = AppPath + "Read/HmiData.xml";
         //読み取り
-        public static string ReadZipPath = AppPath + "Read\\HmiData.zip";
+        public static string ReadZipPath = AppPath + "Read/HmiData.zip";
 
         //書き込み
         public static string WritePath = AppPath + "HmiData.xml";
@@ -40,14 +40,14 @@ namespace ZenteTra
         /// Index order is Blue, Black, White; RuntimePaths uses the same order, so one colour index
         /// selects matching entries in both arrays.
         /// </summary>
-        public static string[] DisplayPaths = new string[]{AppPath + DisplayColor + @"\Blue\" + DisplayDataPath,
-         AppPath + DisplayColor + @"\Black\" + DisplayDataPath,
-         AppPath + DisplayColor + @"\White\" + DisplayDataPath };
+        public static string[] DisplayPaths = new string[]{AppPath + DisplayColor + @"/Blue/" + DisplayDataPath,
+         AppPath + DisplayColor + @"/Black/" + DisplayDataPath,
+         AppPath + DisplayColor + @"/White/" + DisplayDataPath };
 
          public static string RuntimeDataPath ="RuntimeData.zip";
 
-        public static string[] RuntimePaths = new string[]{AppPath + DisplayColor + @"\Blue\" + RuntimeDataPath,
-         AppPath + DisplayColor + @"\Black\" + RuntimeDataPath,
-         AppPath + DisplayColor + @"\White\" + RuntimeDataPath };
+        public static string[] RuntimePaths = new string[]{AppPath + DisplayColor + @"/Blue/" + RuntimeDataPath,
+         AppPath + DisplayColor + @"/Black/" + RuntimeDataPath,
+         AppPath + DisplayColor + @"/White/" + RuntimeDataPath };
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using WindowsFormsApp3;
 namespace ZenteTra
 {
     /// <summary>

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Security.AccessControl;
 using System.Windows.Forms;
-using WindowsFormsApp3;
 
 namespace ZenteTra
 {

@@ -7,7 +7,7 @@ namespace ZenteTra
         /// <summary>
         /// 言語ファイルが入っているフォルダ
         /// </summary>
-        public static string LanguageFolder = "Languages\\\\";
+        public static string LanguageFolder = "Languages/";
 
         /// <summary>
         /// 言語のファイル名

@@ -38,7 +38,7 @@ namespace ZenteTra
         /// <summary>
         /// GUIDを読みだすためにに使われます
         /// </summary>
-        StringBuilder strGUID = new StringBuilder(30);
+        StringBuilder strGUID = new StringBuilder(256);
 
         // ------------------------ プロパティーの定義
 
@@ -78,12 +78,12 @@ namespace ZenteTra
             try//例外処理
             {
                 // ユーザーのAppData\Roamingからファイルが存在するかチェック
-                string strFile = DataPath.AppRoaming + "\\" + CONFIG_FILE;
+                string strFile = DataPath.AppRoaming + "/" + CONFIG_FILE;
                 // The roaming profile copy takes priority over the one beside the executable.
                 if(!File.Exists(strFile))
                 {
                     // Exeと同じフォルダから存在するかチェック
-                    strFile = Application.StartupPath + "\\" + CONFIG_FILE;
+                    strFile = Application.StartupPath + "/" + CONFIG_FILE;
                     if (!File.Exists(strFile))
                     {
                         return false;
@@ -94,7 +94,7 @@ namespace ZenteTra
                 _strLanguage = strLangage.ToString();
                 // 250 is returned when the key is missing.
                 _strColor = Win32Api.GetPrivateProfileInt("COLOR", "DISPCOLOR", 250 , strFile);
-                // The buffer is read with a size of 256 though it was created with capacity 30.
+                // The buffer is read with the size of 256 it was created with.
                 Win32Api.GetPrivateProfileString("GUID" , "GUID"    , "", strGUID, 256, strFile);
                 _strGUID = strGUID.ToString();
                 
@@ -116,7 +116,7 @@ namespace ZenteTra
             try//例外処理
             {
                 // Configfile指定したINIファイルに書き込む
-                String ini = Application.UserAppDataPath + "\\" +  CONFIG_FILE;
+                String ini = DataPath.AppRoaming + "/" +  CONFIG_FILE;
                 // An empty file is created first so the profile writes have a target.
                 if(!File.Exists(ini))
                 {
