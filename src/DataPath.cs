@@ -7,8 +7,8 @@ namespace ZenteTra
     /// </summary>
     public static class DataPath
     {
-        public static string AppProgramFiles = AppDomain.CurrentDomain.BaseDirectory;
-        public static string AppRoaming = AppDomain.CurrentDomain.BaseDirectory;
+        public static string AppProgramFiles = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/";
+        public static string AppRoaming = AppProgramFiles;
 
         public static string ScreenPath = "Screen/";
         public static string TemplatePath = "Template/";
