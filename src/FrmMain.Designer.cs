@@ -390,8 +390,7 @@ namespace ZenteTra
 			// 
 			// FrmMain
 			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
 			this.ClientSize = new System.Drawing.Size(1410, 840);
 			this.Controls.Add(this.tabMain);
 			this.Controls.Add(this.pnlTop);

@@ -645,9 +645,10 @@ namespace ZenteTra
 			if (index < 0) return;
 
 			HmiBase hmiBase = _HmiData.Bases[index];
-			lblPreviewError.Visible = hmiBase.ErrorCheck();
-			pnlPreview.Visible = !lblPreviewError.Visible;
-			if (lblPreviewError.Visible) return;
+			bool error = hmiBase.ErrorCheck();
+			lblPreviewError.Visible = error;
+			pnlPreview.Visible = !error;
+			if (error) return;
 
 			HmiCaptionList captionList = hmiBase.CaptionLists[0];
 			PartsImage partsImage = _ReadPartsData.PartsGet();
@@ -811,7 +812,7 @@ namespace ZenteTra
 		private void clbSignals_ItemCheck(object sender, ItemCheckEventArgs e)
 		{
 			_CtrlStates[(string)clbSignals.Items[e.Index]] = e.NewValue == CheckState.Checked;
-			if (_PreviewIndex >= 0 && pnlPreview.Visible)
+			if (_PreviewIndex >= 0 && !_HmiData.Bases[_PreviewIndex].ErrorCheck())
 			{
 				PreviewRefresh();
 			}
