@@ -35,6 +35,7 @@ namespace ZenteTra
 			this.btnSave = new System.Windows.Forms.Button();
 			this.btnRegister = new System.Windows.Forms.Button();
 			this.btnRead = new System.Windows.Forms.Button();
+			this.selColor = new ZenteTra.SelColor();
 			this.lblStatus = new System.Windows.Forms.Label();
 			this.tabMain = new System.Windows.Forms.TabControl();
 			this.tabScreen = new System.Windows.Forms.TabPage();
@@ -64,6 +65,7 @@ namespace ZenteTra
 			this.lblSignals = new System.Windows.Forms.Label();
 			this.clbSignals = new System.Windows.Forms.CheckedListBox();
 			this.pnlTop.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.selColor)).BeginInit();
 			this.tabMain.SuspendLayout();
 			this.tabScreen.SuspendLayout();
 			this.tabMessage.SuspendLayout();
@@ -78,6 +80,7 @@ namespace ZenteTra
 			this.pnlTop.Controls.Add(this.btnSave);
 			this.pnlTop.Controls.Add(this.btnRegister);
 			this.pnlTop.Controls.Add(this.btnRead);
+			this.pnlTop.Controls.Add(this.selColor);
 			this.pnlTop.Controls.Add(this.lblStatus);
 			this.pnlTop.Dock = System.Windows.Forms.DockStyle.Top;
 			this.pnlTop.Location = new System.Drawing.Point(0, 0);
@@ -130,13 +133,21 @@ namespace ZenteTra
 			this.btnRead.Tag = "14";
 			this.btnRead.Click += new System.EventHandler(this.btnRead_Click);
 			// 
+			// selColor
+			// 
+			this.selColor.Location = new System.Drawing.Point(746, 6);
+			this.selColor.Name = "selColor";
+			this.selColor.Size = new System.Drawing.Size(110, 28);
+			this.selColor.TabIndex = 5;
+			this.selColor.DropDownItemClicked += new C1.Win.C1Input.DropDownItemClickedEventHandler(this.selColor_DropDownItemClicked);
+			// 
 			// lblStatus
 			// 
 			this.lblStatus.AutoSize = true;
-			this.lblStatus.Location = new System.Drawing.Point(740, 13);
+			this.lblStatus.Location = new System.Drawing.Point(870, 13);
 			this.lblStatus.Name = "lblStatus";
 			this.lblStatus.Size = new System.Drawing.Size(0, 15);
-			this.lblStatus.TabIndex = 5;
+			this.lblStatus.TabIndex = 6;
 			// 
 			// tabMain
 			// 
@@ -400,6 +411,7 @@ namespace ZenteTra
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMain_FormClosed);
 			this.pnlTop.ResumeLayout(false);
 			this.pnlTop.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.selColor)).EndInit();
 			this.tabMain.ResumeLayout(false);
 			this.tabScreen.ResumeLayout(false);
 			this.tabMessage.ResumeLayout(false);
@@ -419,6 +431,7 @@ namespace ZenteTra
 		private System.Windows.Forms.Button btnSave;
 		private System.Windows.Forms.Button btnRegister;
 		private System.Windows.Forms.Button btnRead;
+		internal ZenteTra.SelColor selColor;
 		internal System.Windows.Forms.Label lblStatus;
 		internal System.Windows.Forms.TabControl tabMain;
 		private System.Windows.Forms.TabPage tabScreen;

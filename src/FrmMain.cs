@@ -96,6 +96,8 @@ namespace ZenteTra
 				_TempImages.ImageSet(i, new string[] { DataPath.AppProgramFiles + DataPath.ScreenPath + DataPath.TempImagePath + DataPath.ColorPaths[i] });
 			}
 
+			// 色の名前 (EditXMLPass.DisplayPaths の順)
+			selColor.DataIn(new string[] { m_NowLangage[(int)LangMsg.Color.Blue], m_NowLangage[(int)LangMsg.Color.Black], m_NowLangage[(int)LangMsg.Color.White] });
 			Common.SetCtrlDropDownItem(btnMsgSignal);
 			clbSignals.Items.AddRange(_CtrlStates.Keys.ToArray());
 
@@ -132,6 +134,7 @@ namespace ZenteTra
 		private void DataIn(HmiData hmiData)
 		{
 			_HmiData = hmiData;
+			selColor.Text = selColor.Items[_HmiData.HmiColor.ColorNo].Text;
 
 			// テンプレートの画像
 			lvTemplate.Items.Clear();
@@ -190,6 +193,18 @@ namespace ZenteTra
 				LangMsg.No result = DataSave(sfd.FileName) ? LangMsg.No.保存を完了しました : LangMsg.No.保存に失敗しました;
 				MessageBox.Show(m_NowLangage[(int)result]);
 			}
+		}
+
+		private void selColor_DropDownItemClicked(object sender, DropDownItemClickedEventArgs e)
+		{
+			ColorChange(selColor.Items.IndexOf(e.ClickedItem));
+		}
+
+		/// <summary>色を変えます: 画面とメッセージはそのまま、その色のテンプレートに合わせます</summary>
+		public void ColorChange(int color)
+		{
+			_IniRead.ColorNum = color;
+			DataIn(_ReadPartsData.TempGet().Templates[color].ColorChage(_HmiData));
 		}
 
 		/// <summary>HmiData.xml を開きます。読めなければ false で、今のデータのまま</summary>

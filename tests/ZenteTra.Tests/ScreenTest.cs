@@ -104,6 +104,26 @@ namespace ZenteTra.Tests
             Assert.Equal(System.Drawing.Color.DimGray, frm.lvScreen.Items[1].ForeColor);
         }
 
+        [Fact]
+        public void ChangingTheColourKeepsTheScreensInTheTemplateOfThatColour()
+        {
+            FrmMain frm = Start();
+            frm.ScreenAdd("T001");
+            Row(frm, 2).Caption = "温度";
+            Choose(Signal(Row(frm, 6)), "TP.IN3");
+            frm.MessageAdd();
+
+            Choose(frm.selColor, "白");
+
+            Assert.Equal("White", frm.HmiData.TemplateName);
+            Assert.Equal(2, frm.HmiData.HmiColor.ColorNo);
+            Assert.Equal("白", frm.selColor.Text);
+            Assert.Equal("TP.IN3", Part<HmiRadio>(frm, 0, "R01").SfogId);
+            Assert.Single(frm.HmiData.MsgBox.MsgLists[0].Msgs);
+            FormDisp.FormDispLabel label = frm.pnlView.Controls.OfType<FormDisp.FormDispLabel>().Single(c => c.Text == "温度");
+            Assert.Equal(System.Drawing.ColorTranslator.FromHtml("#000000"), label.ForeColor);
+        }
+
         internal static string Xml(HmiData hmiData)
         {
             using (var ms = HmiDataXmlSerializer.SerializeHmiData(hmiData))
