@@ -59,15 +59,6 @@ namespace ZenteTra
 			SignalChanged?.Invoke(this, EventArgs.Empty);
 		}
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
 		#region コンポーネント デザイナーで生成されたコード
 		private void InitializeComponent()
 		{
@@ -92,7 +83,6 @@ namespace ZenteTra
 		}
 		#endregion
 
-		private System.ComponentModel.IContainer components = null;
 		protected C1.Win.C1Input.C1SplitButton btnSignal;
 	}
 }
