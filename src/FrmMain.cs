@@ -754,10 +754,11 @@ namespace ZenteTra
 				messageScreen.SettingIn();
 				MessageDisplay messageDisplay = new MessageDisplay();
 				messageDisplay.ID = i;
-				messageDisplay.Size = messageScreen.Size;
-				messageDisplay.Location = new Point((pnlPreview.Width - messageScreen.Width) / 2, (pnlPreview.Height - messageScreen.Height) / 2);
 				messageDisplay.Controls.Add(messageScreen);
 				pnlPreview.Controls.Add(messageDisplay);
+				// 表示の大きさが決まってから中央に置く
+				messageDisplay.Size = messageScreen.Size;
+				messageDisplay.Location = new Point((pnlPreview.Width - messageScreen.Width) / 2, (pnlPreview.Height - messageScreen.Height) / 2);
 				messageDisplay.BringToFront();
 			}
 		}
