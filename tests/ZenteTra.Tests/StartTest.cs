@@ -1,4 +1,6 @@
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -25,20 +27,16 @@ namespace ZenteTra.Tests
         }
 
         [Fact]
-        public void SettingsWrittenAreReadAtTheNextStart()
+        public void TheColourChosenIsTheColourAtTheNextStart()
         {
-            var written = new iniRead { LanguageName = "JAPANESE", ColorNum = 2, GUID = "{00000000-1111-2222-3333-444444444444}" };
-            written.WriteIni();
+            FrmMain frm = TestForm.Start();
+            TestForm.Choose(frm.selColor, "白");
+            typeof(Form).GetMethod("OnFormClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { new FormClosedEventArgs(CloseReason.UserClosing) });
 
-            var read = new iniRead();
-            Assert.True(read.ReadIni());
-            Assert.Equal("JAPANESE", read.LanguageName);
-            Assert.Equal(2, read.ColorNum);
-            Assert.Equal("{00000000-1111-2222-3333-444444444444}", read.GUID);
-
-            var frm = new FrmMain();
-            Assert.True(frm.StartUp());
-            Assert.Equal("White", frm.HmiData.TemplateName);
+            var next = new FrmMain();
+            Assert.True(next.StartUp());
+            Assert.Equal("White", next.HmiData.TemplateName);
+            Assert.Equal("白", next.selColor.Text);
             File.Delete(DataPath.AppRoaming + iniRead.CONFIG_FILE);
         }
 
