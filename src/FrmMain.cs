@@ -940,11 +940,18 @@ namespace ZenteTra
 			lblStatus.Refresh();
 		}
 
-		/// <summary>データを WritePath に書き、ZipPath に圧縮します</summary>
+		/// <summary>データを WritePath に書き、ZipPath に圧縮します。前に書いたものと違えば日時を新しくします</summary>
 		private bool ZipMake()
 		{
 			try
 			{
+				using (MemoryStream ms = HmiDataXmlSerializer.SerializeHmiData(_HmiData))
+				{
+					if (!File.Exists(EditXMLPass.WritePath) || !ms.ToArray().SequenceEqual(File.ReadAllBytes(EditXMLPass.WritePath)))
+					{
+						_HmiData.HmiDataDate = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff");
+					}
+				}
 				if (!DataSave(EditXMLPass.WritePath)) return false;
 				File.Delete(EditXMLPass.ZipPath);
 				using (ZipArchive zipArchive = ZipFile.Open(EditXMLPass.ZipPath, ZipArchiveMode.Create))

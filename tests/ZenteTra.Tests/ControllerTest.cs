@@ -33,15 +33,18 @@ namespace ZenteTra.Tests
         }
 
         [Fact]
-        public void AChangedDataCommentSendsTheDataAgain()
+        public void ACaptionEditedAfterARegistrationIsSentAndReadBackInALaterRun()
         {
             FrmMain frm = Registrable();
             frm.Register();
 
-            frm.HmiData.HmiDataComment = "ライン2";
+            Row(frm, 1).Caption = "運転2";
 
             Assert.Equal(Text(LangMsg.No.登録が完了しました), frm.Register());
-            Assert.Equal(Text(LangMsg.No.タッチパネルとデータが同じです), frm.Register());
+            FrmMain later = Start();
+            Assert.Equal(Text(LangMsg.No.読込みが完了しました), later.ReadBack());
+            Assert.Contains("運転2", ScreenTest.Xml(later.HmiData));
+            Assert.Equal(ScreenTest.Xml(frm.HmiData), ScreenTest.Xml(later.HmiData));
         }
 
         [Fact]
