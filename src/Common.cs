@@ -119,16 +119,16 @@ namespace ZenteTra
                 }
             }
             // Example: "a(1)", "a(2)", "a(3)" give x = 3 and fill slots 0..2. Slots whose number
-            // never appears stay null.
-            string[] array = new string[x];
-            bool flag = false;
+            // never appears stay null. With a "(0)" name, every name goes to slot n of x + 1 slots.
+            bool flag = Array.Exists(file1, f => int.TryParse(GetBetweenStrings("(", ")", f), out int z) && z == 0);
+            string[] array = new string[flag ? x + 1 : x];
             int num2 = 0;
             for (int i = 0; i < file1.Length; i++)
             {
                 if (int.TryParse(GetBetweenStrings("(", ")", file1[i]), out num2))
                 {
-                    // Until a "(0)" name has been seen, "(n)" goes to slot n - 1. From then on,
-                    // later names go to slot n, so the input order of names matters.
+                    // Without a "(0)" name, "(n)" goes to slot n - 1; with one, every name goes to
+                    // slot n, whatever the input order.
                     if (num2 == 0)
                     {
                         flag = true;

@@ -64,8 +64,8 @@ namespace ZenteTra
 
                 //番号をフォルダから取得したファイルに添付する
                 var pathName = direName.FileName.Select((value, index) => new { value, index });
-                // This is a plain string sort, not Sort.FileSort, so "(10)" sorts before "(2)".
-                Array.Sort(direName.FileName);
+                // Sorted by the number in parentheses, so "(10)" comes after "(2)".
+                Array.Sort(direName.FileName.Select(f => { int.TryParse(Sort.GetBetweenStrings("(", ")", Path.GetFileName(f)), out int n); return n; }).ToArray(), direName.FileName);
 
                 //FileNameを読み込みImage型に変換する
 

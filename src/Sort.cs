@@ -27,11 +27,11 @@ namespace ZenteTra
                 }
             }
 
-            // With 1-based numbers, "(3)" goes to index 2. A file numbered n has no slot when
-            // numbering starts at 0.
-            string[] sortArray = new string[n];
+            // With 1-based numbers, "(3)" goes to index 2. When any file is numbered 0, every file
+            // goes to its own number, so the array has one more slot.
+            bool num0 = Array.Exists(file1, f => int.TryParse(Sort.GetBetweenStrings("(", ")", System.IO.Path.GetFileName(f)), out int z) && z == 0);
+            string[] sortArray = new string[num0 ? n + 1 : n];
 
-            bool num0 = false;
             int j2 = 0;
 
             for (int i = 0; i < file1.Length; i++)
@@ -40,8 +40,7 @@ namespace ZenteTra
                 {
                     if(j2 == 0)
                     {
-                        // Once a "(0)" has been seen, later files use their number as the index,
-                        // while earlier ones used number minus one.
+                        // num0 is already set above, whatever the order of the files.
                         num0 = true;
                     }
 
@@ -54,8 +53,8 @@ namespace ZenteTra
                     }
                     else
                     {
-                        // Negative numbers and, before any zero, a "(0)" itself are dropped.
-                        // Duplicate numbers overwrite, so the last file wins.
+                        // Negative numbers are dropped. Duplicate numbers overwrite, so the last
+                        // file wins.
                         if (j2 - 1 >= 0) 
                         {
                             sortArray[j2 - 1] = file1[i];

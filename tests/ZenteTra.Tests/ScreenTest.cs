@@ -124,6 +124,35 @@ namespace ZenteTra.Tests
             Assert.Equal(System.Drawing.ColorTranslator.FromHtml("#000000"), label.ForeColor);
         }
 
+        [Fact]
+        public void NumberedImageFilesAreTakenInTheirNumberOrder()
+        {
+            string[] files = { "a(1).png", "a(0).png", "a(2).png" };
+            Assert.Equal(new[] { "a(0).png", "a(1).png", "a(2).png" }, Sort.FileSort(files));
+            Assert.Equal(new[] { "a(0).png", "a(1).png", "a(2).png" }, Common.FileSort(files));
+
+            string folder = DataPath.AppProgramFiles + DataPath.ScreenPath + DataPath.FramePath + "1/";
+            try
+            {
+                for (int n = 2; n <= 10; n++)
+                {
+                    using (var bitmap = new System.Drawing.Bitmap(1, 1))
+                    {
+                        bitmap.SetPixel(0, 0, System.Drawing.Color.FromArgb(n, 0, 0));
+                        bitmap.Save(folder + "frame(" + n + ").png");
+                    }
+                }
+                var frames = new FrameImage();
+                Assert.True(frames.ImageSet());
+
+                Assert.Equal(Enumerable.Range(2, 9), frames.FramePics[0].FrameImages.Skip(1).Select(i => (int)((System.Drawing.Bitmap)i).GetPixel(0, 0).R));
+            }
+            finally
+            {
+                for (int n = 2; n <= 10; n++) File.Delete(folder + "frame(" + n + ").png");
+            }
+        }
+
         internal static string Xml(HmiData hmiData)
         {
             using (var ms = HmiDataXmlSerializer.SerializeHmiData(hmiData))
