@@ -28,7 +28,7 @@ namespace ZenteTra
         /// <summary>
         /// 言語を読みだすためにに使われます
         /// </summary>
-        StringBuilder strLangage = new StringBuilder();
+        StringBuilder strLangage = new StringBuilder(256);
 
         /// <summary>
         /// 色を読みだすためにに使われます
@@ -90,12 +90,12 @@ namespace ZenteTra
                     }
                 }
                 // ConfigFile指定の INIファイルから設定を読みます
-                Win32Api.GetPrivateProfileString("LAN"  , "LANGUAGE", "", strLangage, 256, strFile);
+                Win32Api.GetPrivateProfileString("LAN"  , "LANGUAGE", _strLanguage, strLangage, 256, strFile);
                 _strLanguage = strLangage.ToString();
-                // 250 is returned when the key is missing.
-                _strColor = Win32Api.GetPrivateProfileInt("COLOR", "DISPCOLOR", 250 , strFile);
+                // A missing key keeps the value the field already holds.
+                _strColor = Win32Api.GetPrivateProfileInt("COLOR", "DISPCOLOR", _strColor , strFile);
                 // The buffer is read with the size of 256 it was created with.
-                Win32Api.GetPrivateProfileString("GUID" , "GUID"    , "", strGUID, 256, strFile);
+                Win32Api.GetPrivateProfileString("GUID" , "GUID"    , _strGUID, strGUID, 256, strFile);
                 _strGUID = strGUID.ToString();
                 
                 return true;

@@ -40,6 +40,18 @@ namespace ZenteTra.Tests
             File.Delete(DataPath.AppRoaming + iniRead.CONFIG_FILE);
         }
 
+        [Fact]
+        public void ALanguageNameLongerThanSixteenLettersIsReadWhole()
+        {
+            string file = DataPath.AppRoaming + iniRead.CONFIG_FILE;
+            File.WriteAllText(file, "[LAN]\nLANGUAGE=JAPANESE_AND_ENGLISH_2\n");
+            var ini = new iniRead();
+
+            Assert.True(ini.ReadIni());
+            Assert.Equal("JAPANESE_AND_ENGLISH_2", ini.LanguageName);
+            File.Delete(file);
+        }
+
         private static string m(LangMsg.No no)
         {
             return FrmMain.m_NowLangage[(int)no];
