@@ -144,7 +144,7 @@ namespace ZenteTra
             // The configured size is an integer string reduced by 5 points, so "20" gives 15F. A
             // non-integer string makes int.Parse throw. A size of 5 or less gives an em-size of
             // zero or below, which the Font constructor rejects.
-            this.lblTitle.Font = new Font(SystemFonts.DefaultFont.ToString(), Convert.ToSingle(int.Parse(this._MsgBoxTypes[this._MessageID].SummaryFontSize) - 5));
+            this.lblTitle.Font = new Font(SystemFonts.DefaultFont.Name, Convert.ToSingle(int.Parse(this._MsgBoxTypes[this._MessageID].SummaryFontSize) - 5));
 			lblTitleColor.Code = this._MsgBoxTypes[this._MessageID].SummaryFontColore;
 			this.lblTitle.ForeColor = lblTitleColor.ColorGet();
 
@@ -154,7 +154,7 @@ namespace ZenteTra
 			
 			lblMessage1Alignment.Position = this._MsgBoxTypes[this._MessageID].DetailPosition;
 			this.lblMessage1.TextAlign = lblMessage1Alignment.Setting();
-            this.lblMessage1.Font = new Font(SystemFonts.DefaultFont.ToString(), Convert.ToSingle(int.Parse(this._MsgBoxTypes[this._MessageID].DetailFontSize) - 5));
+            this.lblMessage1.Font = new Font(SystemFonts.DefaultFont.Name, Convert.ToSingle(int.Parse(this._MsgBoxTypes[this._MessageID].DetailFontSize) - 5));
 			lblMessage1Color.Code = this._MsgBoxTypes[this._MessageID].DetailFontColore;
 			this.lblMessage1.ForeColor = lblMessage1Color.ColorGet();
 
@@ -378,8 +378,8 @@ namespace ZenteTra
             int HalfHeight = this.Height / 2;
             int HalfWidth = this.Width / 2;
 
-            int PointY = HalfHeight - messageScreen.Height / 2 - this.HorizontalScroll.Value;
-            int PointX = HalfWidth - this.messageScreen.Width / 2 - this.VerticalScroll.Value;
+            int PointY = HalfHeight - messageScreen.Height / 2 - this.VerticalScroll.Value;
+            int PointX = HalfWidth - this.messageScreen.Width / 2 - this.HorizontalScroll.Value;
 
             // The position is clamped at 0 so that when the panel is smaller than the preview, its
             // top-left edge stays reachable with the scrollbars.

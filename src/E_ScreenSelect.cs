@@ -82,9 +82,11 @@ namespace ZenteTra
 		/// </summary>
 		public void Remove(int Index)
 		{
-			// The removed item is not disposed. The remaining items keep their old position and
-			// PanelIndexEdit until DisplayEdit runs.
+			// The removed item is disposed, which stops its timer. The remaining items keep their old
+			// position and PanelIndexEdit until DisplayEdit runs.
+			Control item = panel1.Controls[Index];
 			panel1.Controls.RemoveAt(Index);
+			item.Dispose();
 		}
 		#endregion
 		#region 処理メソッド 画像一覧表示

@@ -77,8 +77,10 @@ namespace ZenteTra
         {
             inStream.Seek(0, System.IO.SeekOrigin.Begin);
             byte[] buffer = new byte[inStream.Length];
-            inStream.Read(buffer, 0, (int)inStream.Length);
-            outStream.Write(buffer, 0, buffer.Length);
+            // Read may return fewer bytes than asked for, so it is called until the buffer is full.
+            int offset = 0, count;
+            while (offset < buffer.Length && (count = inStream.Read(buffer, offset, buffer.Length - offset)) > 0) offset += count;
+            outStream.Write(buffer, 0, offset);
         }
     }
 

@@ -32,7 +32,7 @@ namespace ZenteTra.FormDisp
 
             getTimerCounterLabel.LabelAlignment = textAlignment.Setting();
             // タイマーカウンターのみ、テキストが下に寄っているためプレビューの大きさから文字のサイズを調整
-            getTimerCounterLabel.LabelFont = new Font(SystemFonts.DefaultFont.ToString(), int.Parse(_TimerCounterPropertyValue.FontSize) - 5);
+            getTimerCounterLabel.LabelFont = new Font(SystemFonts.DefaultFont.Name, int.Parse(_TimerCounterPropertyValue.FontSize) - 5);
 
             // ColorCode converts the stored colour code into a Color.
             colorCode.Code = _TimerCounterPropertyValue.FontColore;
