@@ -129,10 +129,6 @@ namespace ZenteTra
                 {
                     // Without a "(0)" name, "(n)" goes to slot n - 1; with one, every name goes to
                     // slot n, whatever the input order.
-                    if (num2 == 0)
-                    {
-                        flag = true;
-                    }
                     if (flag)
                     {
                         if (num2 >= 0)

@@ -38,12 +38,6 @@ namespace ZenteTra
             {
                 if (int.TryParse(Sort.GetBetweenStrings("(", ")", System.IO.Path.GetFileName(file1[i])), out j2))
                 {
-                    if(j2 == 0)
-                    {
-                        // num0 is already set above, whatever the order of the files.
-                        num0 = true;
-                    }
-
                     if (num0)
                     {
                         if (j2 >= 0) 
