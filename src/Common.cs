@@ -151,7 +151,6 @@ namespace ZenteTra
         /// </summary>
         public static string GetBetweenStrings(string str1, string str2, string orgStr)
         {
-            int len = orgStr.Length;
             int len1 = str1.Length;
             int num = orgStr.IndexOf(str1);
             string result = "";
@@ -215,7 +214,7 @@ namespace ZenteTra
             for (int i = 0; i < GFLAG_NUM; i++)
             {
                 DropDownItemParam param = new DropDownItemParam();
-                param.CtrlId = 0;
+                param.CtrlId = (int)CtrllerType.CALTEVIA;
                 // CalteVia's GFLAG leaves carry CtrlId 0 and Category IN.
                 param.Category = (int)SignalType.IN;
                 param.SignalId = i;

@@ -50,9 +50,9 @@ namespace ZenteTra
     /// </summary>
     public class HmiTpRegisters
     {
-        public bool[] DIns = new bool[32];
-        public HmiWordRegister[] Counters = new HmiWordRegister[16];
-        public HmiWordRegister[] Timers = new HmiWordRegister[16];
+        public bool[] DIns = new bool[InputOutPut.NoOfTP_IN];
+        public HmiWordRegister[] Counters = new HmiWordRegister[Common.TP_COUNTER_NUM];
+        public HmiWordRegister[] Timers = new HmiWordRegister[Common.TP_TIMER_NUM];
 
         /// <summary>
         /// Every Counters and Timers slot must be filled first, because each element's CopyObj is

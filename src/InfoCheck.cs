@@ -69,7 +69,7 @@ namespace ZenteTra
                 {
                     // The last row holds only 48 valid bytes; the rest stay zero and must not be
                     // copied from the raw reply.
-                    if (i == 3 && j >= _IncludingByteInOneTransferFinal) break;
+                    if (i == _ReciveRound - 1 && j >= _IncludingByteInOneTransferFinal) break;
                     // Skips the 4-byte header, e.g. raw bytes 4..61 become payload bytes 0..57.
                     _BinaryForRestore[i, j] = _BinaryForRecive[i, 4 + j];
                 }
@@ -200,7 +200,7 @@ namespace ZenteTra
             List<StringBuilder> builders = new List<StringBuilder>();
 
             // 値が0 が入っていることを記憶する
-            bool isNotZero = false;
+            bool isZero = false;
 
             // Fields are separated by runs of zero characters; a new field starts at the first
             // non-zero character after a run.
@@ -213,7 +213,7 @@ namespace ZenteTra
                 {
                     if (charArray[j] != 0)
                     {
-                        if (isNotZero)
+                        if (isZero)
                         {
                             // 0 の空白を抜けたら一度
 
@@ -221,7 +221,7 @@ namespace ZenteTra
                             builders.Add(tempStringBuilder);
                             // 初期化
                             tempStringBuilder = new StringBuilder();
-                            isNotZero = false;
+                            isZero = false;
                         }
 
                         // 文字と数列を記憶する
@@ -246,10 +246,10 @@ namespace ZenteTra
                         }
 
                         // 値が0 だったら
-                        if (!isNotZero)
+                        if (!isZero)
                         {
                             // 0 を2回とばしたらとばす
-                            isNotZero = true;
+                            isZero = true;
                         }
                     }
                 }

@@ -87,10 +87,10 @@ namespace ZenteTra
 		{
 			// Sends the index of the last round as 8 uppercase hex digits, so 3 rounds gives
 			// "00000002". With 0 rounds, -1 is formatted as "FFFFFFFF".
-			string com = _NumberCommand + ((_TransferRound - 1)).ToString("X8");
-			byte[] CNCSCommands = System.Text.Encoding.ASCII.GetBytes(com);
-			byte[] FNCSCommands = System.Text.Encoding.ASCII.GetBytes("\r\n");
-			return CommandAddNumberDatas(CNCSCommands, FNCSCommands);
+			string com = _NumberCommand + (_TransferRound - 1).ToString("X8");
+			byte[] Commands = System.Text.Encoding.ASCII.GetBytes(com);
+			byte[] FinishCommand = System.Text.Encoding.ASCII.GetBytes("\r\n");
+			return CommandAddNumberDatas(Commands, FinishCommand);
 		}
 		//---------------------------------------------------------------------
 		public byte[] CommandAddNumberDatas(byte[] Commands, byte[] FinishCommand)

@@ -65,7 +65,6 @@ namespace ZenteTra
         /// </summary>
         public static string GetBetweenStrings(string str1, string str2, string orgStr)
         {
-            int orgStrLen = orgStr.Length;
             int str1Len = str1.Length;
             int startIndex = orgStr.IndexOf(str1);
             string returnStr = "";
