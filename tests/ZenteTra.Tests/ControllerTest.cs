@@ -58,7 +58,7 @@ namespace ZenteTra.Tests
 
             Assert.Equal(ScreenTest.Xml(frm.HmiData), ScreenTest.Xml(later.HmiData));
             Assert.Equal(2, later.lvScreen.Items.Count);
-            Assert.Equal("1 非常停止", ScreenTest.LangMsgControls<MsgScreenItem>(later.msgSelect).Single().lblScreenNameSet);
+            Assert.Equal("1 非常停止", ScreenTest.AllControls<MsgScreenItem>(later.msgSelect).Single().lblScreenNameSet);
         }
 
         [Fact]

@@ -10,7 +10,7 @@ namespace ZenteTra.Tests
     {
         private static MsgScreenItem[] Items(FrmMain frm)
         {
-            return ScreenTest.LangMsgControls<MsgScreenItem>(frm.msgSelect);
+            return ScreenTest.AllControls<MsgScreenItem>(frm.msgSelect);
         }
 
         private static void Add(FrmMain frm, string summary)
@@ -65,13 +65,13 @@ namespace ZenteTra.Tests
 
             Click(Items(frm)[0].Controls["lblScreenName"]);
 
-            var labels = ScreenTest.LangMsgControls<Label>(frm.msgPnl);
+            var labels = ScreenTest.AllControls<Label>(frm.msgPnl);
             Assert.Equal(ColorTranslator.FromHtml("#D00000"), labels.Single(l => l.Text == "非常停止").ForeColor);
             Assert.Contains(labels, l => l.Text == "ボタンを戻してください");
             Assert.Equal("ボタンを戻してください", frm.txtDetail.Text);
 
             Click(Items(frm)[1].Controls["lblScreenName"]);
-            Assert.Equal(ColorTranslator.FromHtml("#0040C0"), ScreenTest.LangMsgControls<Label>(frm.msgPnl).Single(l => l.Text == "B").ForeColor);
+            Assert.Equal(ColorTranslator.FromHtml("#0040C0"), ScreenTest.AllControls<Label>(frm.msgPnl).Single(l => l.Text == "B").ForeColor);
         }
 
         [Fact]

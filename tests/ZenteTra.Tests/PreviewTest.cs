@@ -96,7 +96,7 @@ namespace ZenteTra.Tests
 
             Assert.True(Previewed<Preview.PreviewLump>(frm, "SLP01").ONOFF);
             MessageDisplay shown = Assert.Single(frm.pnlPreview.Controls.OfType<MessageDisplay>());
-            Assert.Contains(ScreenTest.LangMsgControls<Label>(shown), l => l.Text == "過負荷");
+            Assert.Contains(ScreenTest.AllControls<Label>(shown), l => l.Text == "過負荷");
 
             frm.clbSignals.SetItemChecked(frm.clbSignals.Items.IndexOf("G-FLAG3"), false);
             Assert.Empty(frm.pnlPreview.Controls.OfType<MessageDisplay>());

@@ -39,7 +39,7 @@ namespace ZenteTra.Tests
 
             Assert.Equal(Xml(frm.HmiData), Xml(opened.HmiData));
             Assert.Equal(new[] { "1 メイン", "2 タイマー" }, opened.lvScreen.Items.Cast<ListViewItem>().Select(i => i.Text));
-            Assert.Equal("1 非常停止", Assert.Single(LangMsgControls<MsgScreenItem>(opened.msgSelect)).lblScreenNameSet);
+            Assert.Equal("1 非常停止", Assert.Single(AllControls<MsgScreenItem>(opened.msgSelect)).lblScreenNameSet);
         }
 
         [Fact]
@@ -161,7 +161,7 @@ namespace ZenteTra.Tests
             }
         }
 
-        internal static T[] LangMsgControls<T>(Control top)
+        internal static T[] AllControls<T>(Control top)
         {
             return new LangMsg().GetAllControls(top).OfType<T>().ToArray();
         }

@@ -18,7 +18,7 @@ namespace ZenteTra.Tests
             Assert.True(frm.StartUp());
 
             Assert.Equal("新規作成", frm.Controls.Find("btnNew", true)[0].Text);
-            Assert.Equal(m(LangMsg.No.メッセージボックス), frm.Controls.Find("tabMessage", true)[0].Text);
+            Assert.Equal(Text(LangMsg.No.メッセージボックス), frm.Controls.Find("tabMessage", true)[0].Text);
             Assert.Equal("Blue", frm.HmiData.TemplateName);
             Assert.Empty(frm.HmiData.Bases);
             Assert.Equal(3, frm.HmiData.MsgBox.MsgBoxTypes.Count);
@@ -52,7 +52,7 @@ namespace ZenteTra.Tests
             File.Delete(file);
         }
 
-        private static string m(LangMsg.No no)
+        private static string Text(LangMsg.No no)
         {
             return FrmMain.m_NowLangage[(int)no];
         }
