@@ -18,7 +18,7 @@ namespace ZenteTra
         /// <summary>
         /// 色の番号を格納するフィールドです
         /// </summary>
-        private int _strColor = 0;
+        private int _nColor = 0;
 
         /// <summary>
         /// GUIDを格納するフィールドです
@@ -56,8 +56,8 @@ namespace ZenteTra
         /// </summary>
         public int ColorNum
         {
-            get { return _strColor; }
-            set { _strColor = value; }
+            get { return _nColor; }
+            set { _nColor = value; }
         }
 
         /// <summary>
@@ -93,8 +93,7 @@ namespace ZenteTra
                 Win32Api.GetPrivateProfileString("LAN"  , "LANGUAGE", _strLanguage, strLangage, 256, strFile);
                 _strLanguage = strLangage.ToString();
                 // A missing key keeps the value the field already holds.
-                _strColor = Win32Api.GetPrivateProfileInt("COLOR", "DISPCOLOR", _strColor , strFile);
-                // The buffer is read with the size of 256 it was created with.
+                _nColor = Win32Api.GetPrivateProfileInt("COLOR", "DISPCOLOR", _nColor , strFile);
                 Win32Api.GetPrivateProfileString("GUID" , "GUID"    , _strGUID, strGUID, 256, strFile);
                 _strGUID = strGUID.ToString();
                 
@@ -124,7 +123,7 @@ namespace ZenteTra
                 }
 
                 Win32Api.WritePrivateProfileString("LAN",   "LANGUAGE", _strLanguage,               ini);
-                Win32Api.WritePrivateProfileString("COLOR", "DISPCOLOR",_strColor.ToString(),       ini);
+                Win32Api.WritePrivateProfileString("COLOR", "DISPCOLOR",_nColor.ToString(),       ini);
                 Win32Api.WritePrivateProfileString("GUID",  "GUID",     _strGUID,                   ini);
             }
             catch (Exception ex)//ファイルが存在しないとき等の例外処理
